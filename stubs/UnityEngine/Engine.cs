@@ -61,9 +61,9 @@ namespace UnityEngine
 			tap = null;
 			key = null;
 			touches = new Touch[0];
-			frame++;
 			if (levelToLoad >= 0)
 				Load(levelToLoad);
+			frame++;
 		}
 
 		internal static void LoadLevel(int level)
