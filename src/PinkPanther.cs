@@ -50,7 +50,7 @@ public class PinkPanther : MonoBehaviour
 			}	
 		}
 		
-		// Besides the reset, this clears the shared replay flag while untracked.
+		// Resets the sequence while untracked.
 		if(!DefaultTrackableEventHandler.track_BoolPinkPanther)
 		{
 			check_PinkPanther = false;
@@ -64,7 +64,6 @@ public class PinkPanther : MonoBehaviour
 			
 			audio.Stop();
 			infoReplay.close_AnyAnimationPinkPanther = false;
-			infoReplay.animation_Replay = false;
 		}
 		
 		// Holds the model hidden and silent every frame while the close flag is set.

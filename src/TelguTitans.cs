@@ -45,8 +45,7 @@ using UnityEngine;
 				logo_TelguTitans.SetActive (false);
 			}
 		}
-		// Losing the target cancels every pending step and resets the flags. It also clears the
-		// shared replay flag on every frame this target is not tracked.
+		// Losing the target cancels every pending step and resets the flags.
 		if (DefaultTrackableEventHandler1.track_BoolTelguTitans == false) {
 			check_TelguTitans = false;
 			check_TelguTitansLogo = false;
@@ -58,7 +57,6 @@ using UnityEngine;
 			CancelInvoke ("call_Instr");
 			audio.Stop ();
 			infoReplay.close_AnyAnimationTelgutitans = false;
-			infoReplay.animation_Replay=false;			
 		}
 		if (infoReplay.close_AnyAnimationTelgutitans == true && DefaultTrackableEventHandler1.track_BoolTelguTitans == true) {
 			print("TelguTitans close_AnyAnimation............");

@@ -165,6 +165,22 @@ public sealed class JobTests : IDisposable
 	}
 
 	[Fact]
+	public void ReplayRestartsTheSequenceOfEachOverlayTeam()
+	{
+		app.Run("wait 1");
+		for (int i = 0; i < 5; i++)
+		{
+			string team = Scenes.teams[i][1].Name;
+			app.Run("show " + Scenes.markers[i], "wait 20");
+			Assert.False(infoReplay.afterAni, team);
+			string replayed = app.Run(replay, "wait 0.1");
+			Assert.True(infoReplay.afterAni, team);
+			App.InOrder(replayed, team + ".logo_" + team + ": shown", team + ": plays " + team + ".entry_Audio");
+			app.Run("hide " + Scenes.markers[i]);
+		}
+	}
+
+	[Fact]
 	public void TeamWithoutOverlayEndsAtItsEndSound()
 	{
 		app.Run("wait 1");
