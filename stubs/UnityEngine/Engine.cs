@@ -13,7 +13,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		public static List<GameObject> objects = new List<GameObject>();
-		public static int frame;
+		static int frame;
 		public static bool quit;
 		/// <summary>This frame's input: a tap in GUI pixels, a key pressed, touches.</summary>
 		public static Vector2? tap;
