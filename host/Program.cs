@@ -29,7 +29,7 @@ public static class Program
 		float x, y;
 		KeyCode key;
 		int marker = Array.IndexOf(Scenes.markers, words.Length == 2 ? words[1] : null);
-		if (command == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x))
+		if (command == "wait" && words.Length == 2 && Number(words[1], out x))
 		{
 			for (int n = (int)Math.Round(x * 60); n > 0 && !Engine.quit; n--)
 				Engine.Step();
@@ -45,11 +45,11 @@ public static class Program
 			}
 			trackable.SetStatus(command == "show" ? TrackableBehaviour.Status.TRACKED : TrackableBehaviour.Status.NOT_FOUND);
 		}
-		else if (command == "tap" && words.Length == 3 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(words[2], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+		else if (command == "tap" && words.Length == 3 && Number(words[1], out x) && Number(words[2], out y))
 			Engine.tap = new Vector2(x, y);
 		else if (command == "key" && words.Length == 2 && Enum.TryParse(words[1], out key) && Enum.IsDefined(key))
 			Engine.key = key;
-		else if (command == "drag" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
+		else if (command == "drag" && words.Length == 2 && Number(words[1], out y))
 			Engine.touches = new[] { new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(0, y) } };
 		else if (command == "screen" && words.Length == 1)
 		{
@@ -63,6 +63,11 @@ public static class Program
 			return;
 		}
 		Engine.Step();
+	}
+
+	static bool Number(string word, out float value)
+	{
+		return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 	}
 
 	/// <summary>
