@@ -29,8 +29,11 @@ public class BengalWarrior : MonoBehaviour
 		{
 			check_BengalWarrior = true;
 			
-			// A pending call_Instr from an earlier run is cancelled so it cannot clear afterAni
-			// mid-sequence.
+			// The pending steps of an earlier run are cancelled so a replay cannot run them next to
+			// the new chain or clear afterAni mid-sequence.
+			CancelInvoke("call_Next");
+			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_FinalSound");
 			CancelInvoke("call_Instr");
 			infoReplay.close_AnyAnimationBengalWarrior = false;
 			

@@ -27,7 +27,10 @@ public class BenguluruBulls : MonoBehaviour
 		{
 			check_BenguluruBulls = true;
 			
-			// Cancels a leftover call_Instr from the previous run before starting over.
+			// Cancels the leftover steps of the previous run before starting over.
+			CancelInvoke("call_Next");
+			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_FinalSound");
 			CancelInvoke("call_Instr");
 			infoReplay.close_AnyAnimationBenguluruBulls = false;
 			

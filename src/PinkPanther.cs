@@ -29,6 +29,9 @@ public class PinkPanther : MonoBehaviour
 			check_PinkPanther = true;
 			infoReplay.close_AnyAnimationPinkPanther = false;
 			
+			CancelInvoke("call_Next");
+			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_FinalSound");
 			CancelInvoke("call_Instr");
 			
 			logo_PinkPanther.SetActive(true);

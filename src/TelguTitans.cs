@@ -27,7 +27,10 @@ using UnityEngine;
 			if (DefaultTrackableEventHandler1.track_BoolTelguTitans == true) {
 					check_TelguTitans = true;
 					infoReplay.close_AnyAnimationTelgutitans = false;
-					// Drops an overlay step still pending from an earlier run.
+					// Drops the steps still pending from an earlier run.
+					CancelInvoke ("call_Next");
+					CancelInvoke ("call_PantherAnimation");
+					CancelInvoke ("call_FinalSound");
 					CancelInvoke ("call_Instr");
 					logo_TelguTitans.SetActive (true);
 					logo_TelguTitans.transform.position = new Vector3 (25.76f, 9.32f, 0.0f);

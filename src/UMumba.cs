@@ -26,7 +26,10 @@ using UnityEngine;
 			if (check_UMumba == false) {
 				if (DefaultTrackableEventHandler2.track_BoolUMumba == true) {
 						check_UMumba = true;
-						// Drops an overlay step still pending from an earlier run.
+						// Drops the steps still pending from an earlier run.
+						CancelInvoke ("call_Next");
+						CancelInvoke ("call_PantherAnimation");
+						CancelInvoke ("call_FinalSound");
 						CancelInvoke ("call_Instr");
 						infoReplay.close_AnyAnimationUMumbai = false;
 						logo_UMumba.SetActive (true);
