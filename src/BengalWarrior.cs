@@ -32,7 +32,7 @@ public class BengalWarrior : MonoBehaviour
 			// The pending steps of an earlier run are cancelled so a replay cannot run them next to
 			// the new chain or clear afterAni mid-sequence.
 			CancelInvoke("call_Next");
-			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_Animation");
 			CancelInvoke("call_FinalSound");
 			CancelInvoke("call_Instr");
 			infoReplay.close_AnyAnimationBengalWarrior = false;
@@ -69,7 +69,7 @@ public class BengalWarrior : MonoBehaviour
 			logo_BengalWarrior.SetActive(false);
 			
 			CancelInvoke("call_Next");
-			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_Animation");
 			CancelInvoke("call_FinalSound");
 			CancelInvoke("call_Instr");
 			
@@ -105,9 +105,9 @@ public class BengalWarrior : MonoBehaviour
 		check_BengalWarriorLogo = true;
 		Kabbdi_BengalWarrior.SetActive(true);
 		
-		Invoke("call_PantherAnimation", 2.0f);
+		Invoke("call_Animation", 2.0f);
 	}
-	void call_PantherAnimation()
+	void call_Animation()
 	{
 		Kabbdi_BengalWarrior.gameObject.animation.Play("Take 001");
 		Kabbdi_BengalWarrior.gameObject.animation.wrapMode = WrapMode.Once;

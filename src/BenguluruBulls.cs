@@ -29,7 +29,7 @@ public class BenguluruBulls : MonoBehaviour
 			
 			// Cancels the leftover steps of the previous run before starting over.
 			CancelInvoke("call_Next");
-			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_Animation");
 			CancelInvoke("call_FinalSound");
 			CancelInvoke("call_Instr");
 			infoReplay.close_AnyAnimationBenguluruBulls = false;
@@ -63,7 +63,7 @@ public class BenguluruBulls : MonoBehaviour
 			logo_BenguluruBulls.SetActive(false);
 			
 			CancelInvoke("call_Next");
-			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_Animation");
 			CancelInvoke("call_FinalSound");
 			CancelInvoke("call_Instr");
 			
@@ -99,9 +99,9 @@ public class BenguluruBulls : MonoBehaviour
 		check_BenguluruBullsLogo = true;
 		Kabbdi_BenguluruBulls.SetActive(true);
 		
-		Invoke("call_PantherAnimation", 2.0f);
+		Invoke("call_Animation", 2.0f);
 	}
-	void call_PantherAnimation()
+	void call_Animation()
 	{
 		Kabbdi_BenguluruBulls.gameObject.animation.Play("Take 001");
 		Kabbdi_BenguluruBulls.gameObject.animation.wrapMode = WrapMode.Once;

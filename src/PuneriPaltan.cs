@@ -55,7 +55,7 @@ public class PuneriPaltan : MonoBehaviour
 			Kabbdi_PuneriPaltan.gameObject.animation.Stop();
 			logo_PuneriPaltan.SetActive(false);
 			CancelInvoke("call_Next");
-			CancelInvoke("call_PantherAnimation");
+			CancelInvoke("call_Animation");
 			CancelInvoke("call_FinalSound");
 			
 			audio.Stop();
@@ -66,12 +66,12 @@ public class PuneriPaltan : MonoBehaviour
 		print("Next...");
 		check_PuneriPaltanLogo = true;
 		Kabbdi_PuneriPaltan.SetActive(true);
-		Invoke("call_PantherAnimation", 2.0f);
+		Invoke("call_Animation", 2.0f);
 	}
 	/// <summary>
 	/// Plays the clip once and queues the end sound 1 s later.
 	/// </summary>
-	void call_PantherAnimation()
+	void call_Animation()
 	{
 		Kabbdi_PuneriPaltan.gameObject.animation.Play("Take 001");
 		Kabbdi_PuneriPaltan.gameObject.animation.wrapMode = WrapMode.Once;

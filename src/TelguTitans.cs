@@ -29,7 +29,7 @@ using UnityEngine;
 					infoReplay.close_AnyAnimationTelgutitans = false;
 					// Drops the steps still pending from an earlier run.
 					CancelInvoke ("call_Next");
-					CancelInvoke ("call_PantherAnimation");
+					CancelInvoke ("call_Animation");
 					CancelInvoke ("call_FinalSound");
 					CancelInvoke ("call_Instr");
 					logo_TelguTitans.SetActive (true);
@@ -55,7 +55,7 @@ using UnityEngine;
 			Kabbdi_TelguTitans.gameObject.animation.Stop ();
 			logo_TelguTitans.SetActive (false);
 			CancelInvoke ("call_Next");
-			CancelInvoke ("call_PantherAnimation");
+			CancelInvoke ("call_Animation");
 			CancelInvoke ("call_FinalSound");
 			CancelInvoke ("call_Instr");
 			audio.Stop ();
@@ -78,10 +78,10 @@ using UnityEngine;
 		void call_Next () {
 				check_TelguTitansLogo = true;
 				Kabbdi_TelguTitans.SetActive (true);
-				Invoke ("call_PantherAnimation", 2);
+				Invoke ("call_Animation", 2);
 		}
 	
-		void call_PantherAnimation () {
+		void call_Animation () {
 				Kabbdi_TelguTitans.gameObject.animation.Play ("Take 001");
 				Kabbdi_TelguTitans.gameObject.animation.wrapMode = WrapMode.Loop;
 				Invoke ("call_FinalSound", 5);

@@ -28,7 +28,7 @@ using UnityEngine;
 						check_UMumba = true;
 						// Drops the steps still pending from an earlier run.
 						CancelInvoke ("call_Next");
-						CancelInvoke ("call_PantherAnimation");
+						CancelInvoke ("call_Animation");
 						CancelInvoke ("call_FinalSound");
 						CancelInvoke ("call_Instr");
 						infoReplay.close_AnyAnimationUMumbai = false;
@@ -57,7 +57,7 @@ using UnityEngine;
 				Kabbdi_UMumba.gameObject.animation.Stop ();
 				logo_UMumba.SetActive (false);
 				CancelInvoke ("call_Next");
-				CancelInvoke ("call_PantherAnimation");
+				CancelInvoke ("call_Animation");
 				CancelInvoke ("call_FinalSound");
 				CancelInvoke ("call_Instr");
 				audio.Stop ();
@@ -82,10 +82,10 @@ using UnityEngine;
 		void call_Next () {
 						check_UMumbaLogo = true;
 						Kabbdi_UMumba.SetActive (true);
-						Invoke ("call_PantherAnimation", 2);
+						Invoke ("call_Animation", 2);
 					}
 		
-				void call_PantherAnimation () {
+				void call_Animation () {
 						Kabbdi_UMumba.gameObject.animation.Play ("Take 001");
 						Kabbdi_UMumba.gameObject.animation.wrapMode = WrapMode.Loop;
 						Invoke ("call_FinalSound", 3);

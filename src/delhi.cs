@@ -49,7 +49,7 @@ public class delhi : MonoBehaviour {
 			Kabbdi_delhi.gameObject.animation.Stop ();
 			logo_delhi.SetActive (false);
 			CancelInvoke ("call_Next");
-			CancelInvoke ("call_PantherAnimation");
+			CancelInvoke ("call_Animation");
 			CancelInvoke ("call_FinalSound");
 			audio.Stop ();
 			
@@ -60,10 +60,10 @@ public class delhi : MonoBehaviour {
 				print ("Next...");
 				check_delhiLogo = true;
 				Kabbdi_delhi.SetActive (true);
-				Invoke ("call_PantherAnimation", 2);
+				Invoke ("call_Animation", 2);
 		}
 	
-			void call_PantherAnimation () {
+			void call_Animation () {
 				Kabbdi_delhi.gameObject.animation.Play ("Take 001");
 				Kabbdi_delhi.gameObject.animation.wrapMode = WrapMode.Loop;
 				Invoke ("call_FinalSound", 3);

@@ -49,7 +49,7 @@ public class patna : MonoBehaviour {
 			Kabbdi_patna.gameObject.animation.Stop ();
 			logo_patna.SetActive (false);
 			CancelInvoke ("call_Next");
-			CancelInvoke ("call_PantherAnimation");
+			CancelInvoke ("call_Animation");
 			CancelInvoke ("call_FinalSound");
 			audio.Stop ();
 			
@@ -60,10 +60,10 @@ public class patna : MonoBehaviour {
 				print ("Next...");
 				check_patnaLogo = true;
 				Kabbdi_patna.SetActive (true);
-				Invoke ("call_PantherAnimation", 2);
+				Invoke ("call_Animation", 2);
 		}
 	
-			void call_PantherAnimation () {
+			void call_Animation () {
 				Kabbdi_patna.gameObject.animation.Play ("Take 001");
 				Kabbdi_patna.gameObject.animation.wrapMode = WrapMode.Loop;
 				Invoke ("call_FinalSound", 3);
