@@ -79,6 +79,6 @@ public class PuneriPaltan : MonoBehaviour
 	}
 	void call_FinalSound()
 	{
-		audio.PlayOneShot(end_Audio);;
+		audio.PlayOneShot(end_Audio);
 	}
 }
