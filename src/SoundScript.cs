@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using System.Text;
 public class SoundScript: MonoBehaviour {
 	public GUIStyle style;
 	public int a , b , c ,d;
