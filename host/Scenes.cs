@@ -10,7 +10,7 @@ using Vuforia;
 public static class Scenes
 {
 	/// <summary>
-	/// Each team: its marker's name, the marker's handler, the classic script and the New script.
+	/// Each team, in the order of markers: its handler, the classic script and the New script.
 	/// </summary>
 	public static readonly Type[][] teams =
 	{

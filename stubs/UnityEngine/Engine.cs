@@ -28,7 +28,7 @@ namespace UnityEngine
 		public static float time { get { return frame / 60f; } }
 
 		/// <summary>
-		/// Starts a run at scene n, built by buildScene: game time, input and PlayerPrefs start anew.
+		/// Starts a run at the given scene, which builder builds; game time and PlayerPrefs start anew.
 		/// </summary>
 		public static void Launch(Action<int> builder, int scene)
 		{
